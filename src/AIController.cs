@@ -1,0 +1,27 @@
+using UnityEngine;
+
+public enum AIState{
+	Idle,
+	Patrol,
+	Attacking,
+	TurnPosition
+}
+public enum TargetBehavior{
+	Static,
+	Moving,
+	Flying
+}
+/// <summary>
+/// Damage amount paired with the GameObject that dealt it.
+/// </summary>
+public struct DamagePackage
+{
+	public int Damage;
+	public GameObject Owner;
+}
+public enum NavMode
+{
+	Third,
+	Cockpit,
+	None
+}

@@ -1,0 +1,68 @@
+namespace FyberPlugin {
+
+	/// <summary>
+	/// Lowercase member names are kept as written; ToString on a value yields exactly that name,
+	/// e.g. three_g.
+	/// </summary>
+	public enum UserConnection
+	{
+		wifi,
+		three_g,
+	}
+
+
+	public enum UserEducation
+	{
+		other,
+		none,
+		high_school,
+		in_college,
+		some_college,
+		associates,
+		bachelors,
+		masters,	
+		doctorate
+	}
+
+
+	public enum UserEthnicity
+	{
+		asian,
+		black,
+		hispanic,
+		indian,
+		middle_eastern,
+		native_american,
+		pacific_islander,
+		white,
+		other,
+	}
+
+
+
+	public enum UserGender
+	{
+		male,
+		female,
+		other,
+	}
+
+
+
+	public enum UserMaritalStatus
+	{
+		single,
+		relationship,
+		married,
+		divorced,
+		engaged
+	}
+
+	public enum UserSexualOrientation
+	{
+		straight,
+		bisexual,
+		gay,
+		unknown
+	}
+}
