@@ -25,3 +25,8 @@ public enum NavMode
 	Cockpit,
 	None
 }
+/// <summary>
+/// The mark of an enemy plane; Plane_AI requires it, and the cockpit indicator draws a marker over it.
+/// </summary>
+public class AIController : MonoBehaviour {
+}

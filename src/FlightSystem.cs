@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class FlightSystem : MonoBehaviour {
+
+	public WeaponController WeaponControl;
+
+	void Start () {
+		WeaponControl = GetComponent<WeaponController>();
+	}
+}

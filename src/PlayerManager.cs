@@ -1,0 +1,7 @@
+using UnityEngine;
+
+/// <summary>
+/// Required on the player's plane by Plane_Player.
+/// </summary>
+public class PlayerManager : MonoBehaviour {
+}
