@@ -127,28 +127,28 @@ public class GamePlayUIButtonManager : MonoBehaviour
 			PlayerPrefs.SetInt("SelectLevel", 8);
 			PlayerPrefs.SetInt("Level9", 1);
 			Loaderr();
-			Application.LoadLevel("Fighter8");
+			Application.LoadLevel("Fighter9");
 		}
 		else if (PlayerPrefs.GetInt("SelectLevel") == 8)
 		{
 			PlayerPrefs.SetInt("SelectLevel", 9);
 			PlayerPrefs.SetInt("Level10", 1);
 			Loaderr();
-			Application.LoadLevel("Fighter9");
+			Application.LoadLevel("Fighter10");
 		}
 		else if (PlayerPrefs.GetInt("SelectLevel") == 9)
 		{
 			PlayerPrefs.SetInt("SelectLevel", 10);
 			PlayerPrefs.SetInt("Level11", 1);
 			Loaderr();
-			Application.LoadLevel("Fighter10");
+			Application.LoadLevel("Fighter11");
 		}
 		else if (PlayerPrefs.GetInt("SelectLevel") == 10)
 		{
 			PlayerPrefs.SetInt("SelectLevel", 11);
 			PlayerPrefs.SetInt("Level12", 1);
 			Loaderr();
-			Application.LoadLevel("Fighter11");
+			Application.LoadLevel("Fighter12");
 		}
 		else if (PlayerPrefs.GetInt("SelectLevel") == 11)
 		{
