@@ -350,7 +350,8 @@ public class GameUI : MonoBehaviour {
             }
             // No bonus is added for level indexes outside 0 to 11.
             lbl_missionCompleteEaring.GetComponent<Text>().text = "eArning :" + PlayerPrefs.GetInt("Score");
-            yield return new WaitForSeconds(0.2f);
+            // Unscaled: a coroutine started a frame later stops time before 0.2 s of scaled time pass.
+            yield return new WaitForSecondsRealtime(0.2f);
             Advertisement.Show();
         }
 
