@@ -97,12 +97,13 @@ public static class Scenes
 		indicator.NavTexture = Blank ("EnemyMarker", 32, 32);
 		indicator.HlineTexture = Blank ("Horizon", 512, 8);
 		indicator.HlineStepTexture = Blank ("PitchLadder", 256, 64);
-		Add<FlightView> ("FlightView").Cameras = new Camera[] { Add<Camera> ("CockpitCamera"), Add<Camera> ("ChaseCamera") };
+		Camera chase = Add<Camera> ("ChaseCamera");
+		chase.transform.position = new Vector3 (0, 20, -50);
+		Add<FlightView> ("FlightView").Cameras = new Camera[] { Add<Camera> ("CockpitCamera"), chase };
 
-		GameObject[] planes = { Obj ("Plane_1"), Obj ("Plane_2"), Obj ("Plane_3") };
-		Add<GamePlay_SelectedPlane> ("GamePlay_SelectedPlane").Planes = planes;
+		Add<GamePlay_SelectedPlane> ("GamePlay_SelectedPlane").Planes = new GameObject[] { Obj ("SelectedPlane_1"), Obj ("SelectedPlane_2"), Obj ("SelectedPlane_3") };
 		Plane_SelectedScript selected = Add<Plane_SelectedScript> ("Plane_SelectedScript");
-		selected.planes = planes;
+		selected.planes = new GameObject[] { Obj ("Plane_1"), Obj ("Plane_2"), Obj ("Plane_3") };
 		selected.CameraPlanes = new GameObject[] { Obj ("CameraPlane_1"), Obj ("CameraPlane_2"), Obj ("CameraPlane_3") };
 
 		Add<Plane_AI> ("Enemy1").transform.position = new Vector3 (0, 0, 100);
