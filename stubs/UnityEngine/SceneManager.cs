@@ -35,6 +35,7 @@ namespace UnityEngine.SceneManagement
 			{
 				Engine.Loading = false;
 			}
+			// As with a scene file, OnEnable runs once the handler has built and wired every object.
 			foreach (Behaviour b in Engine.Live().Where(b => b.isActiveAndEnabled))
 				Engine.Send(b, "OnEnable");
 		}
