@@ -44,6 +44,7 @@ public class GameUI : MonoBehaviour {
 	PlayerController play;
 	WeaponController weapon;
 	bool callOnce = false;
+	bool pauseCallOnce = false;
 
     void Start() {
 		Advertisement.Initialize("UNITY_ADS_GAME_ID");
@@ -134,11 +135,10 @@ public class GameUI : MonoBehaviour {
                 // Freezing time stops WaitForSeconds coroutines, so nothing that waits on scaled
                 // time runs while paused.
                 Time.timeScale = 0;
-                // callOnce is shared with the end screens, so showing the pause ad once also stops
-                // the score from being banked on a later game over or mission complete.
-                if (!callOnce)
+                // The pause ad has its own flag, so pausing leaves the end screens to bank the score.
+                if (!pauseCallOnce)
                 {
-                    callOnce = true;
+                    pauseCallOnce = true;
                     HZInterstitialAd.Show();
                 }
                 break;

@@ -200,6 +200,8 @@ public class JobTests : GameTest
 		PlayerPrefs.SetInt("Score", 1000);
 		Load("Fighter3");
 		Click<GamePlayUIButtonManager>(b => b.PlayButton());
+		Click<GamePlayUIButtonManager>(b => b.PausedButton());
+		Click<GamePlayUIButtonManager>(b => b.Resume());
 		Click<GameManager>(g => g.AddScore(250));
 		Click<GameManager>(g => g.GameOver());
 		Frames(50);
