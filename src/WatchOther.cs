@@ -45,9 +45,10 @@ public class WatchOther : MonoBehaviour {
     }
     private void AdCallbackhanler(ShowResult result)
     {
-        // Only a finished video hides the buttons; skipped or failed views leave them visible.
+        // Only a finished video unlocks Shadow and hides the buttons; skipped or failed views leave them visible.
         if(result == ShowResult.Finished)
         {
+            PlayerPrefs.SetInt("Shadow", 1);
             StartCoroutine(renable(3f));
             Shadow_btn.SetActive(false);
            WatchVedio_Button.SetActive(false);
@@ -70,8 +71,6 @@ public class WatchOther : MonoBehaviour {
             Advertisement.Show("rewardedVideo", options);
             
             WatchVedio_Button.SetActive(false);
-            // The "Shadow" key is set as soon as Show is called, before the result arrives.
-            PlayerPrefs.SetInt("Shadow", 1);
         }
         else
         {

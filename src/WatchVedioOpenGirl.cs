@@ -40,9 +40,10 @@ public class WatchVedioOpenGirl : MonoBehaviour {
     }
     private void AdCallbackhanler(ShowResult result)
     {
-        // Only a finished video hides the buttons; other results leave them.
+        // Only a finished video unlocks Swat and hides the buttons; other results leave them.
         if (result == ShowResult.Finished)
         {
+            PlayerPrefs.SetInt("Swat", 1);
             StartCoroutine(renable(3f));
             Swat_btn.SetActive(false);
             WatchVedio_Button.SetActive(false);
@@ -62,8 +63,6 @@ public class WatchVedioOpenGirl : MonoBehaviour {
         {
 
             Advertisement.Show("rewardedVideo", options);
-            // The "Swat" key is set when Show is called, before the callback runs.
-            PlayerPrefs.SetInt("Swat", 1);
             WatchVedio_Button.SetActive(false);
         }
         else

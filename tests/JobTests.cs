@@ -354,12 +354,16 @@ public class JobTests : GameTest
 		Assert.True(Active("ShadowPanel"));
 		Assert.False(Active("btn_Shadow"));
 
+		PlayerPrefs.SetInt("Swat", 0);
 		Load("Plane_Selector");
 		Advertisement.Result = ShowResult.Skipped;
+		Click<extrascript>(e => e.swat());
+		Click<WatchVedioOpenGirl>(w => w.WatchVideoAd());
+		Assert.Equal(0, PlayerPrefs.GetInt("Swat"));
 		Click<extrascript>(e => e.Shadow());
 		Assert.True(Active("btn_Shadow"));
 		Click<WatchOther>(w => w.WatchVideoAd());
-		Assert.Equal(1, PlayerPrefs.GetInt("Shadow"));
+		Assert.Equal(0, PlayerPrefs.GetInt("Shadow"));
 		Assert.True(Active("btn_Shadow"));
 		Assert.False(Active("btn_WatchVideoShadow"));
 		Click<WatchOther>(w => w.closes());
