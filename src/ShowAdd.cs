@@ -24,11 +24,12 @@ public class ShowAdd : MonoBehaviour {
 	}
 	//................VideoAdd................//...............
 	void AdCallbackhanler(ShowResult result) {
-		// Only Finished adds 200 to the saved Score; Skipped or Failed shows the fail popup.
+		// Only Finished adds 200 to the saved Score and unlocks Swat; Skipped or Failed shows the fail popup.
 		if (result == ShowResult.Finished)
 		{
 			//rewarded
 			PlayerPrefs.SetInt("Score",PlayerPrefs.GetInt("Score")+200);
+			PlayerPrefs.SetInt("Swat",1);
 			Success.SetActive (true);
 			StartCoroutine (renable (3));
 		}
@@ -43,8 +44,6 @@ public class ShowAdd : MonoBehaviour {
 		option.resultCallback = AdCallbackhanler;
 		if (Advertisement.IsReady()) {
 			Advertisement.Show("rewardedVideo", option);
-			// Set whenever Show is called, whatever the ad's result.
-			PlayerPrefs.SetInt("Swat",1);
 		
 		} else {
 			FailPopUp.SetActive (true);

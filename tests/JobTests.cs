@@ -324,9 +324,12 @@ public class JobTests : GameTest
 		Frames(10);
 		Assert.False(Active("Success"));
 
+		Assert.Equal(1, PlayerPrefs.GetInt("Swat"));
+		PlayerPrefs.SetInt("Swat", 0);
 		Advertisement.Result = ShowResult.Skipped;
 		Click<ShowAdd>(s => s.WatchVideoAd());
 		Assert.Equal(300, PlayerPrefs.GetInt("Score"));
+		Assert.Equal(0, PlayerPrefs.GetInt("Swat"));
 		Assert.True(Active("FailPopUp"));
 		Frames(180);
 		Assert.False(Active("FailPopUp"));
