@@ -114,9 +114,12 @@ public class GameUI : MonoBehaviour {
                 else
                 {
                     // The player reference can go missing, for example on respawn; it is looked up
-                    // again here and used from the next frame on.
+                    // again here and used from the next frame on, once a player is found.
                     play = (PlayerController)FindObjectOfType(typeof(PlayerController));
-                    weapon = play.GetComponent<WeaponController>();
+                    if (play)
+                    {
+                        weapon = play.GetComponent<WeaponController>();
+                    }
                 }
                 break;
             // GAMEOVER
@@ -153,8 +156,9 @@ public class GameUI : MonoBehaviour {
             // GAME
             case 0:
 
-                // Until the start flag is set the HUD is left untouched, even though Mode is 0.
-                if (GamePlayUIButtonManager.startGamePlay)
+                // Until the start flag is set, and while no player is found, the HUD is left
+                // untouched, even though Mode is 0.
+                if (GamePlayUIButtonManager.startGamePlay && play)
                 {
                     gameOver.SetActive(false);
                     missionComplete.SetActive(false);
