@@ -273,8 +273,8 @@ public class GameUI : MonoBehaviour {
         {
             play.GetComponent<RadarSystem>().enabled = false;
         }
-        // Shows the stored total from before this run is added; the next frame's coroutine shows
-        // the updated figure.
+        // Shows the stored total; the first coroutine to get here adds this run and shows the
+        // updated figure.
         lbl_gameOverEaring.GetComponent<Text>().text = "eArning :" + PlayerPrefs.GetInt("Score");
         if (!callOnce)
         {
@@ -282,7 +282,7 @@ public class GameUI : MonoBehaviour {
             // Adds this run's score to the saved earnings, which Mainmeu shows as "eArning".
             // Example: saved 1000 plus score 250 gives 1250.
             PlayerPrefs.SetInt("Score", PlayerPrefs.GetInt("Score") + game.Score);
-            lbl_missionCompleteEaring.GetComponent<Text>().text = "eArning :" + PlayerPrefs.GetInt("Score");
+            lbl_gameOverEaring.GetComponent<Text>().text = "eArning :" + PlayerPrefs.GetInt("Score");
             yield return new WaitForSeconds(0.5f);
             GameObject.Find("Admob").GetComponent<GoogleMobileAdsDemoScript>().ShowInterstitial();
         }
