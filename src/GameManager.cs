@@ -33,7 +33,7 @@ public class GameManager : MonoBehaviour
 	{
 		GameUI gameUI = (GameUI)Object.FindObjectOfType(typeof(GameUI));
 		// Does nothing when the scene has no GameUI.
-		if ((bool)gameUI)
+		if (gameUI)
 		{
 			gameUI.Mode = 1;
 		}
@@ -42,7 +42,7 @@ public class GameManager : MonoBehaviour
 	public void MissionComplete()
 	{
 		GameUI gameUI = (GameUI)Object.FindObjectOfType(typeof(GameUI));
-		if ((bool)gameUI)
+		if (gameUI)
 		{
 			gameUI.Mode = 3;
 		}

@@ -53,7 +53,7 @@ public class GamePlayUIButtonManager : MonoBehaviour
 	public void ChangeWeapon()
 	{
 		// Requires started play and a FlightSystem found at Start.
-		if (startGamePlay && (bool)flight)
+		if (startGamePlay && flight)
 		{
 			flight.WeaponControl.SwitchWeapon();
 		}
@@ -62,7 +62,7 @@ public class GamePlayUIButtonManager : MonoBehaviour
 	public void ChangeCamera()
 	{
 		// Requires started play and a FlightView found at Start.
-		if (startGamePlay && (bool)View)
+		if (startGamePlay && View)
 		{
 			View.SwitchCameras();
 		}
