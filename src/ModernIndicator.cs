@@ -16,9 +16,9 @@ public class ModernIndicator : Indicator
 		switch (Mode)
 		{
 		case NavMode.Cockpit:
-			if ((bool)Crosshair_in)
+			if (Crosshair_in)
 			{
-				GUI.DrawTexture(new Rect((float)(Screen.width / 2 - Crosshair_in.width / 2) + CrosshairOffset.x, (float)(Screen.height / 2 - Crosshair_in.height / 2) + CrosshairOffset.y, Crosshair_in.width, Crosshair_in.height), Crosshair_in);
+				GUI.DrawTexture(new Rect(Screen.width / 2 - Crosshair_in.width / 2 + CrosshairOffset.x, Screen.height / 2 - Crosshair_in.height / 2 + CrosshairOffset.y, Crosshair_in.width, Crosshair_in.height), Crosshair_in);
 			}
 			DrawNavEnemy();
 			// Save the GUI matrix so the roll rotation below affects only the horizon textures; it
@@ -26,21 +26,21 @@ public class ModernIndicator : Indicator
 			Matrix4x4 matrix = GUI.matrix;
 			// Rotates around the screen centre by the aircraft's z Euler angle, so the horizon
 			// lines tilt with the bank.
-			GUIUtility.RotateAroundPivot(base.gameObject.transform.rotation.eulerAngles.z, new Vector2(Screen.width / 2, Screen.height / 2));
-			if ((bool)HlineTexture)
+			GUIUtility.RotateAroundPivot(transform.rotation.eulerAngles.z, new Vector2(Screen.width / 2, Screen.height / 2));
+			if (HlineTexture)
 			{
 				GUI.DrawTexture(new Rect(Screen.width / 2 - HlineTexture.width / 2, Screen.height / 2 - HlineTexture.height / 2, HlineTexture.width, HlineTexture.height), HlineTexture);
 			}
-			if ((bool)HlineStepTexture)
+			if (HlineStepTexture)
 			{
 				// The 400 px strip scrolls with altitude: y = 250 gives a texture offset of 2.5.
 				// Its texcoord height of 5 tiles the texture five times across the strip.
-				GUI.DrawTextureWithTexCoords(new Rect((float)(Screen.width / 2 - HlineStepTexture.width / 2), Screen.height / 2 - 200, HlineStepTexture.width, 400f), HlineStepTexture, new Rect(1f, base.gameObject.transform.position.y * 0.01f, 1f, 5f));
+				GUI.DrawTextureWithTexCoords(new Rect(Screen.width / 2 - HlineStepTexture.width / 2, Screen.height / 2 - 200, HlineStepTexture.width, 400f), HlineStepTexture, new Rect(1f, transform.position.y * 0.01f, 1f, 5f));
 			}
 			GUI.matrix = matrix;
 			GUI.skin.label.alignment = TextAnchor.UpperLeft;
 			// Raw rigidbody speed in world units per second, shown unformatted.
-			GUI.Label(new Rect(Screen.width / 2 - 170, (float)(Screen.height / 2) - 150f, 400f, 30f), flight.gameObject.GetComponent<Rigidbody>().velocity.magnitude.ToString());
+			GUI.Label(new Rect(Screen.width / 2 - 170, Screen.height / 2 - 150f, 400f, 30f), flight.gameObject.GetComponent<Rigidbody>().velocity.magnitude.ToString());
 			break;
 		case NavMode.Third:
 			break;
