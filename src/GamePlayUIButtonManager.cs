@@ -17,7 +17,7 @@ public class GamePlayUIButtonManager : MonoBehaviour
 	{
 		startGamePlay = false;
 		// A near-zero time scale holds play almost still until PlayButton restores 1.
-		Time.timeScale = 1E-05f;
+		Time.timeScale = 0.00001f;
 		menu = (GameUI)Object.FindObjectOfType(typeof(GameUI));
 		flight = (FlightSystem)Object.FindObjectOfType(typeof(FlightSystem));
 		View = (FlightView)Object.FindObjectOfType(typeof(FlightView));
